@@ -26,6 +26,35 @@ namespace Autodesk.Revit
             deleteWeakPointer();
         }
 
+        internal unsafe void assign(IElementComparer* pObject)
+        {
+            deleteWeakPointer();
+            var wpLink = (ElementComparerWeakLink*)Module1.@new(8ul);
+            bool statusOk = false;
+            try
+            {
+                if (null != wpLink)
+                {
+                    var weakPtr = pObject;
+                    Module1.hia((ProxyLink*)wpLink, (pObject != null) ? Module1.hhz((ReferenceableClass*)weakPtr) : null);
+
+                    m_weakPtr = wpLink;
+                    statusOk = true;
+                    return;
+                }
+
+                m_weakPtr = null;
+                statusOk = true;
+            }
+            finally
+            {
+                if (!statusOk)
+                {
+                    Module1.delete((void*)wpLink, 8);
+                }
+            }
+        }
+
         internal unsafe IElementComparer* getValidPtr()
         {
             Module1.validateManagedInstance((void*)m_weakPtr);

@@ -18,6 +18,19 @@ namespace Autodesk.Revit.Proxy.DB
         readonly protected Autodesk.Revit.ElementComparerByIdWeakRef m_wpRefObject;
         protected unsafe ElementComparerById* m_pOwnedObject;
 
+        internal unsafe ElementComparerByIdProxy(ElementComparerById* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+        {
+            m_wpRefObject = new Autodesk.Revit.ElementComparerByIdWeakRef();
+            if (owned)
+            {
+                m_pOwnedObject = @object;
+            }
+            else
+            {
+                m_wpRefObject.assign(@object);
+            }
+        }
+
         private void Finalize()
         {
             ReleaseUnmanagedResources(true);

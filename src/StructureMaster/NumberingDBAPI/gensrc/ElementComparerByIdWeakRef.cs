@@ -68,6 +68,13 @@ namespace Autodesk.Revit
             return pLink;
         }
 
+        internal unsafe bool isValid()
+        {
+            var val = m_weakPtr != null && Module1.hhw((ProxyLink*)(m_weakPtr)) != null;
+            System.GC.KeepAlive(this);
+            return val;
+        }
+
         private unsafe void deleteWeakPointer()
         {
             try

@@ -18,6 +18,19 @@ namespace Autodesk.Revit.Proxy.DB
         readonly protected Autodesk.Revit.ElementComparerByParameterWeakRef m_wpRefObject;
         protected unsafe ElementComparerByParameter* m_pOwnedObject;
 
+        internal unsafe ElementComparerByParameterProxy(ElementComparerByParameter* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+        {
+            m_wpRefObject = new Autodesk.Revit.ElementComparerByParameterWeakRef();
+            if (owned)
+            {
+                m_pOwnedObject = @object;
+            }
+            else
+            {
+                m_wpRefObject.assign(@object);
+            }
+        }
+
         private void Finalize()
         {
             ReleaseUnmanagedResources(true);

@@ -18,6 +18,24 @@ namespace Autodesk.Revit.Proxy.DB
         readonly protected Autodesk.Revit.ElementComparerDataWeakRef m_wpRefObject;
         protected unsafe ElementComparerData* m_pOwnedObject;
 
+        internal unsafe ElementComparerDataProxy(ElementComparerData* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+        {
+            m_wpRefObject = new Autodesk.Revit.ElementComparerDataWeakRef();
+            if (owned)
+            {
+                m_pOwnedObject = @object;
+            }
+            else
+            {
+                m_wpRefObject.assign(@object);
+            }
+        }
+
+        internal unsafe ElementComparerDataProxy(ElementComparerData* @object)
+            : this(@object, false)
+        {
+        }
+
         private void Finalize()
         {
             ReleaseUnmanagedResources(true);
@@ -27,6 +45,35 @@ namespace Autodesk.Revit.Proxy.DB
         private void Destruct()
         {
             ReleaseUnmanagedResources(false);
+        }
+
+        internal virtual unsafe void ReleaseUnmanagedResources(bool disposing)
+        {
+            if (m_pOwnedObject != null)
+            {
+                if (disposing)
+                {
+                    ElementComparerData* p = m_pOwnedObject;
+                    // The explicit dispose and class destructor just call 'delete' on the native object.
+                    Module1.hhi(p, 1u);
+                }
+                else if (Module1.hnx() != null)
+                {
+                    ElementComparerData* p = m_pOwnedObject;
+                    Module1.fvp(Module1.hgx(Module1.hnx()), p);
+                }
+                else if (Module1.hnw())
+                {
+                    ElementComparerData* p = m_pOwnedObject;
+                    if (p != null)
+                    {
+                        // The explicit dispose and class destructor just call 'delete' on the native object.
+                        Module1.hhi(p, 1u);
+                    }
+                }
+
+                m_pOwnedObject = null;
+            }
         }
 
         /// <summary>

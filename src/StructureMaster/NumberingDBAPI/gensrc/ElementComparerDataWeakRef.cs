@@ -26,6 +26,50 @@ namespace Autodesk.Revit
             deleteWeakPointer();
         }
 
+        internal unsafe void assign(ElementComparerData* pObject)
+        {
+            deleteWeakPointer();
+            var wpLink = (ElementComparerDataWeakLink*)Module1.@new(8ul);
+            bool statusOk = false;
+            try
+            {
+                if (null != wpLink)
+                {
+                    var weakPtr = pObject;
+                    Module1.hia((ProxyLink*)wpLink, (pObject != null) ? Module1.hhz((ReferenceableClass*)weakPtr) : null);
+
+                    m_weakPtr = wpLink;
+                    statusOk = true;
+                    return;
+                }
+
+                m_weakPtr = null;
+                statusOk = true;
+            }
+            finally
+            {
+                if (!statusOk)
+                {
+                    Module1.delete((void*)wpLink, 8);
+                }
+            }
+        }
+
+        internal unsafe ElementComparerData* getValidPtr()
+        {
+            Module1.validateManagedInstance((void*)m_weakPtr);
+            var pLink = (ElementComparerData*)Module1.hhw((ProxyLink*)(m_weakPtr)); Module1.validateNativeInstance((void*)pLink);
+            System.GC.KeepAlive(this);
+            return pLink;
+        }
+
+        internal unsafe bool isValid()
+        {
+            var val = m_weakPtr != null && Module1.hhw((ProxyLink*)(m_weakPtr)) != null;
+            System.GC.KeepAlive(this);
+            return val;
+        }
+
         private unsafe void deleteWeakPointer()
         {
             try

@@ -6,6 +6,7 @@ using System;
 using Autodesk.Revit.Proxy;
 using Autodesk.Revit.Proxy.Exceptions;
 using Autodesk.Revit.Proxy.DB;
+using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.Proxy.DB
 {
@@ -17,6 +18,19 @@ namespace Autodesk.Revit.Proxy.DB
         readonly private Autodesk.Revit.ElementComparerWeakRef m_wpRefObject;
         private unsafe global::IElementComparer* m_pOwnedObject;
 
+        internal unsafe IElementComparerNativeWrapper(global::IElementComparer* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+        {
+            m_wpRefObject = new Autodesk.Revit.ElementComparerWeakRef();
+            if (owned)
+            {
+                m_pOwnedObject = @object;
+            }
+            else
+            {
+                m_wpRefObject.assign(@object);
+            }
+        }
+
         private void Finalize()
         {
             ReleaseUnmanagedResources(true);
@@ -26,6 +40,35 @@ namespace Autodesk.Revit.Proxy.DB
         private void Destruct()
         {
             ReleaseUnmanagedResources(false);
+        }
+
+        internal virtual unsafe void ReleaseUnmanagedResources(bool disposing)
+        {
+            if (m_pOwnedObject != null)
+            {
+                if (disposing)
+                {
+                    global::IElementComparer* p = m_pOwnedObject;
+                    // The explicit dispose and class destructor just call 'delete' on the native object.
+                    Module1.hhj(p, 1u);
+                }
+                else if (Module1.hnx() != null)
+                {
+                    global::IElementComparer* p = m_pOwnedObject;
+                    Module1.fvq(Module1.hgx(Module1.hnx()), p);
+                }
+                else if (Module1.hnw())
+                {
+                    global::IElementComparer* p = m_pOwnedObject;
+                    if (p != null)
+                    {
+                        // The explicit dispose and class destructor just call 'delete' on the native object.
+                        Module1.hhj(p, 1u);
+                    }
+                }
+
+                m_pOwnedObject = null;
+            }
         }
 
         protected unsafe global::IElementComparer* getValidObject()

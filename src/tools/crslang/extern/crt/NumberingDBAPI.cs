@@ -96,7 +96,7 @@ internal static unsafe bool IsSlotAllocated(crs.apy* self) {
 }
 
     internal static unsafe std.aka* ClearIterator(std.aka* self) {
-  gnk((std.atv*)self);
+  ResetIteratorLink((std.atv*)self);
   return self;
 }
 
@@ -151,7 +151,7 @@ internal static unsafe bool IsSlotAllocated(crs.apy* self) {
 }
 
     internal static unsafe std.akb* ClearTreeIterator(std.akb* self) {
-  gno((std.aty*)self);
+  ResetTreeLink((std.aty*)self);
   return self;
 }
 
@@ -205,7 +205,7 @@ internal static unsafe bool IsSlotAllocated(crs.apy* self) {
 }
 
     internal static unsafe void FreeSlotBlock(crs.asy* _Al, std.asz* _Ptr) {
-  gtt(_Ptr);
+  DestroySlot(_Ptr);
 }
 
     internal static unsafe crs.asa* ForwardArgument(crs.asa* _Arg) {
@@ -238,7 +238,7 @@ internal static unsafe bool IsSlotAllocated(crs.apy* self) {
 }
 
     internal static unsafe void DeallocateRawNodes(crs.arp* _Al, std.apd* _Ptr) {
-  gnn(_Ptr);
+  DestroyRaw(_Ptr);
 }
 
     internal static unsafe crs.ard* ForwardArdArg(crs.ard* _Arg) {
@@ -250,7 +250,7 @@ internal static unsafe bool IsSlotAllocated(crs.apy* self) {
 }
 
     internal static unsafe void DeallocateBuffer(crs.arr* _Al, std.apf* _Ptr) {
-  gnr(_Ptr);
+  DestroyBuffer(_Ptr);
 }
 
     internal static unsafe crs.arb* ForwardArbArg(crs.arb* _Arg) {
@@ -375,7 +375,7 @@ internal static unsafe bool IsSameTreeIterator(std.akb* self, std.akb* _Right) {
 }
 
     internal static unsafe void FreeSlotNodes(crs.asy* self, std.asz* node) {
-  gtt(node);
+  DestroySlot(node);
 }
 
     internal static unsafe std.ajz* ForwardPairArg(std.ajz* _Arg) {
@@ -428,7 +428,7 @@ internal static unsafe bool IsSameTreeIterator(std.akb* self, std.akb* _Right) {
 }
 
     internal static unsafe void ReleaseRawNodesAlt(crs.arp* self, std.apd* node) {
-  gnn(node);
+  DestroyRaw(node);
 }
 
     internal static unsafe NumberingParameter* ForwardNumberingArg(NumberingParameter* _Arg) {
@@ -440,7 +440,7 @@ internal static unsafe bool IsSameTreeIterator(std.akb* self, std.akb* _Right) {
 }
 
     internal static unsafe void ReleaseBufferAlt(crs.arr* self, std.apf* node) {
-  gnr(node);
+  DestroyBuffer(node);
 }
 
     internal static unsafe ElementId* ForwardElementArg(ElementId* _Arg) {
