@@ -15,11 +15,11 @@ internal partial class Module1 {
   NativeMemory.Free(pointer);
 }
 
-    internal static unsafe void* hom(ulong count, ulong size) {
+    internal static unsafe void* calloc(ulong count, ulong size) {
   return NativeMemory.AllocZeroed((nuint)count, (nuint)size);
 }
 
-    internal static unsafe void hol(void* pointer) {
+    internal static unsafe void free(void* pointer) {
   NativeMemory.Free(pointer);
 }
 
@@ -28,8 +28,8 @@ internal partial class Module1 {
   return to;
 }
 
-    // memcpy_s: refuses with ERANGE (34) a copy larger than the destination.
-    internal static unsafe int han(void* to, ulong toSize, void* from, ulong n) {
+    // Refuses with ERANGE (34) a copy larger than the destination.
+    internal static unsafe int memcpy_s(void* to, ulong toSize, void* from, ulong n) {
   if (n > toSize) return 34;
   memmove(to, from, n);
   return 0;
@@ -80,7 +80,7 @@ internal partial class Module1 {
 }
 
     private static unsafe void ReleaseWeakBlock(long* block) {
-  if (block != null && --block[1] == 0) hol(block);
+  if (block != null && --block[1] == 0) free(block);
 }
 
     // Destroying a referenceable object nulls its weak block's target and drops the object's own reference.
@@ -198,7 +198,7 @@ internal partial class Module1 {
 }
 
     internal static unsafe void hek(AString* self) {
-  hol(*(void**)self);
+  free(*(void**)self);
   *(void**)self = null;
 }
 
@@ -254,7 +254,7 @@ internal partial class Module1 {
 
     private static unsafe void DropBox(long** handle) {
   long* box = *handle;
-  if (box != null && --(*box) == 0) hol(box);
+  if (box != null && --(*box) == 0) free(box);
   *handle = null;
 }
 
@@ -329,10 +329,10 @@ internal partial class Module1 {
     for (long* node = (long*)head[0]; node != head; ) {
       long* next = (long*)node[0];
       if (picks) hhk((Pick*)(node + 4));
-      hol(node);
+      free(node);
       node = next;
     }
-    hol(head);
+    free(head);
   }
   NativeMemory.Clear(container, 16);
 }

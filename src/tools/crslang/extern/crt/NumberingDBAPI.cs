@@ -7,15 +7,15 @@ internal partial class Module1 {
 }
 
     internal static unsafe void FreeBlockRange(crs.asy* _Al, std.asz* _Ptr, ulong _Count) {
-  hol(_Ptr);
+  free(_Ptr);
 }
 
     internal static unsafe void FreeArrayRange(crs.asu* _Al, std.arx* _Ptr, ulong _Count) {
-  hol(_Ptr);
+  free(_Ptr);
 }
 
     internal static unsafe std.arx* AllocateArray(crs.asu* _Al, ulong _Count) {
-  return (std.arx*)hom(_Count, (ulong)(16));
+  return (std.arx*)calloc(_Count, (ulong)(16));
 }
 
     internal static unsafe void DisposeIteratorA(crs.atn* self) {}
@@ -114,11 +114,11 @@ internal static unsafe bool IsSlotAllocated(crs.apy* self) {
 }
 
     internal static unsafe void FreeRawNodes(crs.arp* self, void* memory, ulong count) {
-  hol(memory);
+  free(memory);
 }
 
     internal static unsafe std.apd* AllocateRawNodes(crs.arp* self, ulong nObjects) {
-  return (std.apd*)hom(nObjects, (ulong)(16));
+  return (std.apd*)calloc(nObjects, (ulong)(16));
 }
 
     internal static unsafe std70.ara* AssignFormattedTarget(std70.ara* self, NumberingFormattedParameter* _Ptr) {
@@ -169,11 +169,11 @@ internal static unsafe bool IsSlotAllocated(crs.apy* self) {
 }
 
     internal static unsafe void FreeTreeBlocks(crs.arr* self, void* memory, ulong count) {
-  hol(memory);
+  free(memory);
 }
 
     internal static unsafe std.apf* AllocateTreeBlocks(crs.arr* self, ulong nObjects) {
-  return (std.apf*)hom(nObjects, (ulong)(16));
+  return (std.apf*)calloc(nObjects, (ulong)(16));
 }
 
     internal static unsafe aov* GetProxyHandleA(akn* self) {
@@ -258,7 +258,7 @@ internal static unsafe bool IsSlotAllocated(crs.apy* self) {
 }
 
     internal static unsafe std.asz* AllocateSlotBlock(crs.asy* _Al, ulong _Count) {
-  return (std.asz*)hom(_Count, (ulong)(16));
+  return (std.asz*)calloc(_Count, (ulong)(16));
 }
 
     internal static unsafe std.avb* ToAvbView(std.aul* self) {
@@ -274,11 +274,11 @@ internal static unsafe bool IsSlotAllocated(crs.apy* self) {
 }
 
     internal static unsafe void FreeArrayRaw(crs.asu* self, void* memory, ulong count) {
-  hol(memory);
+  free(memory);
 }
 
     internal static unsafe std.arx* AllocateArrayRaw(crs.asu* self, ulong nObjects) {
-  return (std.arx*)hom(nObjects, (ulong)(16));
+  return (std.arx*)calloc(nObjects, (ulong)(16));
 }
 
     internal static unsafe std.avd* InitAvdNode(std.avd* self, std.aub* _Pnode, std.auc* _Plist) {
@@ -295,7 +295,7 @@ internal static unsafe bool IsSlotAllocated(crs.apy* self) {
 }
 
     internal static unsafe void FreeSlotRaw(crs.asy* self, void* memory, ulong count) {
-  hol(memory);
+  free(memory);
 }
 
     internal static unsafe std.atv* InitIteratorLink(std.atv* self, std.aud* _Pnode, std.aue* _Plist) {
@@ -523,7 +523,7 @@ internal static unsafe bool IsLessClassHandle(std.avz* self, ARuntimeClass** _Le
 }
 
     internal static unsafe std.asz* AllocateSlotNodes(crs.asy* self, ulong nObjects) {
-  return (std.asz*)hom(nObjects, (ulong)(16));
+  return (std.asz*)calloc(nObjects, (ulong)(16));
 }
 
     internal static unsafe avn* ForwardAvnPair(avn* self, avn* _Al) {
@@ -1077,7 +1077,7 @@ internal static unsafe bool IsElementEqual(std.awo* self, ElementId* _Left, Elem
 
     internal static unsafe void CopyEightByteRange(void* toObj, void* fromObj, ulong count) {
   ulong copyBytes = count * (ulong)(8);
-  han(toObj, copyBytes, fromObj, copyBytes);
+  memcpy_s(toObj, copyBytes, fromObj, copyBytes);
 }
 
     internal static unsafe void NoOpDeallocA(ulong unusedSize, void* unusedPointer) {}
