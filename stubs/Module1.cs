@@ -36,7 +36,7 @@ internal partial class Module1 {
 }
 
     // Weak references: a referenceable object keeps at offset 0 its weak block {target, reference count}.
-    internal static unsafe long* hhz(ReferenceableClass* self) {
+    internal static unsafe long* GetWeakBlock(ReferenceableClass* self) {
   long** block = (long**)self;
   if (*block == null) {
     *block = (long*)@new(16);
@@ -46,29 +46,29 @@ internal partial class Module1 {
   return *block;
 }
 
-    internal static unsafe void hia(ProxyLink* link, long* block) {
+    internal static unsafe void AttachWeakBlock(ProxyLink* link, long* block) {
   *(long**)link = block;
   if (block != null) block[1]++;
 }
 
-    internal static unsafe void* hhw(ProxyLink* link) {
+    internal static unsafe void* GetLinkTarget(ProxyLink* link) {
   long* block = *(long**)link;
   return block == null ? null : (void*)block[0];
 }
 
-    internal static unsafe void* gdy(ElementComparerByIdWeakLink* self, uint flags) {
+    internal static unsafe void* DestroyAndFreeByIdLink(ElementComparerByIdWeakLink* self, uint flags) {
   return DestroyLink((ProxyLink*)self, flags);
 }
 
-    internal static unsafe void* gdx(ElementComparerByParameterWeakLink* self, uint flags) {
+    internal static unsafe void* DestroyAndFreeByParameterLink(ElementComparerByParameterWeakLink* self, uint flags) {
   return DestroyLink((ProxyLink*)self, flags);
 }
 
-    internal static unsafe void* gdz(ElementComparerDataWeakLink* self, uint flags) {
+    internal static unsafe void* DestroyAndFreeDataLink(ElementComparerDataWeakLink* self, uint flags) {
   return DestroyLink((ProxyLink*)self, flags);
 }
 
-    internal static unsafe void* gea(ElementComparerWeakLink* self, uint flags) {
+    internal static unsafe void* DestroyAndFreeComparerLink(ElementComparerWeakLink* self, uint flags) {
   return DestroyLink((ProxyLink*)self, flags);
 }
 

@@ -35,8 +35,7 @@ namespace Autodesk.Revit
             {
                 if (null != wpLink)
                 {
-                    var weakPtr = pObject;
-                    Module1.hia((ProxyLink*)wpLink, (pObject != null) ? Module1.hhz((ReferenceableClass*)weakPtr) : null);
+                    Module1.AttachWeakBlock((ProxyLink*)wpLink, pObject != null ? Module1.GetWeakBlock((ReferenceableClass*)pObject) : null);
 
                     m_weakPtr = wpLink;
                     statusOk = true;
@@ -58,7 +57,7 @@ namespace Autodesk.Revit
         internal unsafe IElementComparer* getValidPtr()
         {
             Module1.validateManagedInstance((void*)m_weakPtr);
-            var pLink = (IElementComparer*)Module1.hhw((ProxyLink*)(m_weakPtr)); Module1.validateNativeInstance((void*)pLink);
+            var pLink = (IElementComparer*)Module1.GetLinkTarget((ProxyLink*)m_weakPtr); Module1.validateNativeInstance(pLink);
             System.GC.KeepAlive(this);
             return pLink;
         }
@@ -69,7 +68,7 @@ namespace Autodesk.Revit
             {
                 if (m_weakPtr != null)
                 {
-                    var sizeOfProxyLink = Module1.gea(m_weakPtr, 1u);
+                    Module1.DestroyAndFreeComparerLink(m_weakPtr, 1u);
                 }
             }
             finally

@@ -40,8 +40,7 @@ namespace Autodesk.Revit
             {
                 if (null != wpLink)
                 {
-                    var weakPtr = pObject;
-                    Module1.hia((ProxyLink*)wpLink, (pObject != null) ? Module1.hhz((ReferenceableClass*)weakPtr) : null);
+                    Module1.AttachWeakBlock((ProxyLink*)wpLink, pObject != null ? Module1.GetWeakBlock((ReferenceableClass*)pObject) : null);
 
                     m_weakPtr = wpLink;
                     statusOk = true;
@@ -63,14 +62,14 @@ namespace Autodesk.Revit
         internal unsafe ElementComparerByParameter* getValidPtr()
         {
             Module1.validateManagedInstance((void*)m_weakPtr);
-            var pLink = (ElementComparerByParameter*)Module1.hhw((ProxyLink*)(m_weakPtr)); Module1.validateNativeInstance((void*)pLink);
+            var pLink = (ElementComparerByParameter*)Module1.GetLinkTarget((ProxyLink*)m_weakPtr); Module1.validateNativeInstance(pLink);
             System.GC.KeepAlive(this);
             return pLink;
         }
 
         internal unsafe bool isValid()
         {
-            var val = m_weakPtr != null && Module1.hhw((ProxyLink*)(m_weakPtr)) != null;
+            var val = m_weakPtr != null && Module1.GetLinkTarget((ProxyLink*)m_weakPtr) != null;
             System.GC.KeepAlive(this);
             return val;
         }
@@ -81,7 +80,7 @@ namespace Autodesk.Revit
             {
                 if (m_weakPtr != null)
                 {
-                    var sizeOfProxyLink = Module1.gdx(m_weakPtr, 1u);
+                    Module1.DestroyAndFreeByParameterLink(m_weakPtr, 1u);
                 }
             }
             finally

@@ -35,8 +35,7 @@ namespace Autodesk.Revit
             {
                 if (null != wpLink)
                 {
-                    var weakPtr = pObject;
-                    Module1.hia((ProxyLink*)wpLink, (pObject != null) ? Module1.hhz((ReferenceableClass*)weakPtr) : null);
+                    Module1.AttachWeakBlock((ProxyLink*)wpLink, pObject != null ? Module1.GetWeakBlock((ReferenceableClass*)pObject) : null);
 
                     m_weakPtr = wpLink;
                     statusOk = true;
@@ -58,14 +57,14 @@ namespace Autodesk.Revit
         internal unsafe ElementComparerData* getValidPtr()
         {
             Module1.validateManagedInstance((void*)m_weakPtr);
-            var pLink = (ElementComparerData*)Module1.hhw((ProxyLink*)(m_weakPtr)); Module1.validateNativeInstance((void*)pLink);
+            var pLink = (ElementComparerData*)Module1.GetLinkTarget((ProxyLink*)m_weakPtr); Module1.validateNativeInstance(pLink);
             System.GC.KeepAlive(this);
             return pLink;
         }
 
         internal unsafe bool isValid()
         {
-            var val = m_weakPtr != null && Module1.hhw((ProxyLink*)(m_weakPtr)) != null;
+            var val = m_weakPtr != null && Module1.GetLinkTarget((ProxyLink*)m_weakPtr) != null;
             System.GC.KeepAlive(this);
             return val;
         }
@@ -76,7 +75,7 @@ namespace Autodesk.Revit
             {
                 if (m_weakPtr != null)
                 {
-                    var sizeOfProxyLink = Module1.gdz(m_weakPtr, 1u);
+                    Module1.DestroyAndFreeDataLink(m_weakPtr, 1u);
                 }
             }
             finally

@@ -177,11 +177,11 @@ internal static unsafe bool IsSlotAllocated(crs.apy* self) {
 }
 
     internal static unsafe aov* GetProxyHandleA(akn* self) {
-  return (aov*)hhw((ProxyLink*)self);
+  return (aov*)GetLinkTarget((ProxyLink*)self);
 }
 
     internal static unsafe aox* GetProxyHandleB(akm* self) {
-  return (aox*)hhw((ProxyLink*)self);
+  return (aox*)GetLinkTarget((ProxyLink*)self);
 }
 
     internal static unsafe std.ajz* InitPairNode(std.ajz* self, std.aub* node, std.auc* list) {
