@@ -104,83 +104,83 @@ internal partial class Module1 {
 }
 
     // Numbering objects.
-    internal static unsafe AdvancedNumberingSchemaSettings* fsj() {
+    internal static unsafe AdvancedNumberingSchemaSettings* NewSchemaSettings() {
   return (AdvancedNumberingSchemaSettings*)@new((ulong)sizeof(AdvancedNumberingSchemaSettings));
 }
 
-    internal static unsafe void hhf(AdvancedNumberingSchemaSettings* self) {}
+    internal static unsafe void DestroySchemaSettings(AdvancedNumberingSchemaSettings* self) {}
 
-    internal static unsafe void hga(AdvancedNumberingSchemaSettings* self) {
+    internal static unsafe void FreeSchemaSettings(AdvancedNumberingSchemaSettings* self) {
   delete((void*)self, (ulong)sizeof(AdvancedNumberingSchemaSettings));
 }
 
-    internal static unsafe ElementComparerByIdData* ftz() {
+    internal static unsafe ElementComparerByIdData* NewComparerByIdData() {
   return (ElementComparerByIdData*)@new((ulong)sizeof(ElementComparerByIdData));
 }
 
-    internal static unsafe ElementComparerByParameterData* fuc(ElementIdProxy parameterId) {
+    internal static unsafe ElementComparerByParameterData* NewComparerByParameterData(ElementIdProxy parameterId) {
   long* data = (long*)@new((ulong)sizeof(ElementComparerByParameterData));
   *(ElementId*)(data + 1) = *parameterId.getNativeObjectAsElementId();
   return (ElementComparerByParameterData*)data;
 }
 
-    internal static unsafe void hhg(ElementComparerById* self) {
+    internal static unsafe void DestroyComparerById(ElementComparerById* self) {
   DestroyReferenceable(self);
 }
 
-    internal static unsafe void hhh(ElementComparerByParameter* self) {
+    internal static unsafe void DestroyComparerByParameter(ElementComparerByParameter* self) {
   DestroyReferenceable(self);
 }
 
-    internal static unsafe void* hhi(ElementComparerData* self, uint flags) {
+    internal static unsafe void* DestroyAndFreeComparerData(ElementComparerData* self, uint flags) {
   DestroyReferenceable(self);
   if ((flags & 1) != 0) delete((void*)self, (ulong)sizeof(ElementComparerData));
   return (void*)self;
 }
 
-    internal static unsafe void* hhj(IElementComparer* self, uint flags) {
+    internal static unsafe void* DestroyAndFreeComparer(IElementComparer* self, uint flags) {
   DestroyReferenceable(self);
   if ((flags & 1) != 0) delete((void*)self, (ulong)sizeof(IElementComparer));
   return (void*)self;
 }
 
     // Deferred deletion: no application runs beside the stand-in, so its queue deletes at once.
-    internal static unsafe void* hnx() {
+    internal static unsafe void* GetRunningApplication() {
   return null;
 }
 
-    internal static unsafe void* hgx(void* application) {
+    internal static unsafe void* GetDeletionQueue(void* application) {
   return application;
 }
 
-    internal static unsafe void fvo(void* queue, AdvancedNumberingSchemaSettings* p) {
-  hhf(p);
-  hga(p);
+    internal static unsafe void DeferDeleteSchemaSettings(void* queue, AdvancedNumberingSchemaSettings* p) {
+  DestroySchemaSettings(p);
+  FreeSchemaSettings(p);
 }
 
-    internal static unsafe void fwz(void* queue, ElementComparerById* p) {
-  hhg(p);
+    internal static unsafe void DeferDeleteComparerById(void* queue, ElementComparerById* p) {
+  DestroyComparerById(p);
   delete((void*)p, 56);
 }
 
-    internal static unsafe void fxb(void* queue, ElementComparerByParameter* p) {
-  hhh(p);
+    internal static unsafe void DeferDeleteComparerByParameter(void* queue, ElementComparerByParameter* p) {
+  DestroyComparerByParameter(p);
   delete((void*)p, 64);
 }
 
-    internal static unsafe void fuj(void* queue, IntegerRange* p) {
+    internal static unsafe void DeferDeleteIntegerRange(void* queue, IntegerRange* p) {
   delete((void*)p, 8);
 }
 
-    internal static unsafe void fvp(void* queue, ElementComparerData* p) {
-  hhi(p, 1u);
+    internal static unsafe void DeferDeleteComparerData(void* queue, ElementComparerData* p) {
+  DestroyAndFreeComparerData(p, 1u);
 }
 
-    internal static unsafe void fvq(void* queue, IElementComparer* p) {
-  hhj(p, 1u);
+    internal static unsafe void DeferDeleteComparer(void* queue, IElementComparer* p) {
+  DestroyAndFreeComparer(p, 1u);
 }
 
-    internal static bool hnw() {
+    internal static bool CanDeleteNativeObjects() {
   return true;
 }
 

@@ -16,7 +16,7 @@ namespace Autodesk.Revit.Proxy.DB
 
         internal unsafe AdvancedNumberingSchemaSettingsProxy()
         {
-            m_pOwnedObject = Module1.fsj();
+            m_pOwnedObject = Module1.NewSchemaSettings();
             GC.KeepAlive(this);
         }
 
@@ -39,22 +39,22 @@ namespace Autodesk.Revit.Proxy.DB
                 {
                     AdvancedNumberingSchemaSettings* p = m_pOwnedObject;
                     // The explicit dispose and class destructor just call 'delete' on the native object.
-                    Module1.hhf(p);
-                    Module1.hga(p);
+                    Module1.DestroySchemaSettings(p);
+                    Module1.FreeSchemaSettings(p);
                 }
-                else if (Module1.hnx() != null)
+                else if (Module1.GetRunningApplication() != null)
                 {
                     AdvancedNumberingSchemaSettings* p = m_pOwnedObject;
-                    Module1.fvo(Module1.hgx(Module1.hnx()), p);
+                    Module1.DeferDeleteSchemaSettings(Module1.GetDeletionQueue(Module1.GetRunningApplication()), p);
                 }
-                else if (Module1.hnw())
+                else if (Module1.CanDeleteNativeObjects())
                 {
                     AdvancedNumberingSchemaSettings* p = m_pOwnedObject;
                     if (p != null)
                     {
                         // The explicit dispose and class destructor just call 'delete' on the native object.
-                        Module1.hhf(p);
-                        Module1.hga(p);
+                        Module1.DestroySchemaSettings(p);
+                        Module1.FreeSchemaSettings(p);
                     }
                 }
 

@@ -26,7 +26,7 @@ namespace Autodesk.Revit.Proxy.DB
         }
 
         internal unsafe ElementComparerByIdDataProxy()
-            : base((ElementComparerData*)Module1.ftz(), true)
+            : base((ElementComparerData*)Module1.NewComparerByIdData(), true)
         {
         }
 

@@ -50,21 +50,21 @@ namespace Autodesk.Revit.Proxy.DB
                 {
                     ElementComparerById* p = m_pOwnedObject;
                     // The explicit dispose and class destructor just call 'delete' on the native object.
-                    Module1.hhg(p);
+                    Module1.DestroyComparerById(p);
                     Module1.delete((void*)p, 56);
                 }
-                else if (Module1.hnx() != null)
+                else if (Module1.GetRunningApplication() != null)
                 {
                     ElementComparerById* p = m_pOwnedObject;
-                    Module1.fwz(Module1.hgx(Module1.hnx()), p);
+                    Module1.DeferDeleteComparerById(Module1.GetDeletionQueue(Module1.GetRunningApplication()), p);
                 }
-                else if (Module1.hnw())
+                else if (Module1.CanDeleteNativeObjects())
                 {
                     ElementComparerById* p = m_pOwnedObject;
                     if (p != null)
                     {
                         // The explicit dispose and class destructor just call 'delete' on the native object.
-                        Module1.hhg(p);
+                        Module1.DestroyComparerById(p);
                         Module1.delete((void*)p, 56);
                     }
                 }

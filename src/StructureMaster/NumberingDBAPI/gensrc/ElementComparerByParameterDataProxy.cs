@@ -26,7 +26,7 @@ namespace Autodesk.Revit.Proxy.DB
         }
 
         internal unsafe ElementComparerByParameterDataProxy(ElementIdProxy parameterId)
-            : base((ElementComparerData*)Module1.fuc(parameterId), true)
+            : base((ElementComparerData*)Module1.NewComparerByParameterData(parameterId), true)
         {
         }
 

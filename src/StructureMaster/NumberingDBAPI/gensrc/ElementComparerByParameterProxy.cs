@@ -50,21 +50,21 @@ namespace Autodesk.Revit.Proxy.DB
                 {
                     ElementComparerByParameter* p = m_pOwnedObject;
                     // The explicit dispose and class destructor just call 'delete' on the native object.
-                    Module1.hhh(p);
+                    Module1.DestroyComparerByParameter(p);
                     Module1.delete((void*)p, 64);
                 }
-                else if (Module1.hnx() != null)
+                else if (Module1.GetRunningApplication() != null)
                 {
                     ElementComparerByParameter* p = m_pOwnedObject;
-                    Module1.fxb(Module1.hgx(Module1.hnx()), p);
+                    Module1.DeferDeleteComparerByParameter(Module1.GetDeletionQueue(Module1.GetRunningApplication()), p);
                 }
-                else if (Module1.hnw())
+                else if (Module1.CanDeleteNativeObjects())
                 {
                     ElementComparerByParameter* p = m_pOwnedObject;
                     if (p != null)
                     {
                         // The explicit dispose and class destructor just call 'delete' on the native object.
-                        Module1.hhh(p);
+                        Module1.DestroyComparerByParameter(p);
                         Module1.delete((void*)p, 64);
                     }
                 }

@@ -55,20 +55,20 @@ namespace Autodesk.Revit.Proxy.DB
                 {
                     ElementComparerData* p = m_pOwnedObject;
                     // The explicit dispose and class destructor just call 'delete' on the native object.
-                    Module1.hhi(p, 1u);
+                    Module1.DestroyAndFreeComparerData(p, 1u);
                 }
-                else if (Module1.hnx() != null)
+                else if (Module1.GetRunningApplication() != null)
                 {
                     ElementComparerData* p = m_pOwnedObject;
-                    Module1.fvp(Module1.hgx(Module1.hnx()), p);
+                    Module1.DeferDeleteComparerData(Module1.GetDeletionQueue(Module1.GetRunningApplication()), p);
                 }
-                else if (Module1.hnw())
+                else if (Module1.CanDeleteNativeObjects())
                 {
                     ElementComparerData* p = m_pOwnedObject;
                     if (p != null)
                     {
                         // The explicit dispose and class destructor just call 'delete' on the native object.
-                        Module1.hhi(p, 1u);
+                        Module1.DestroyAndFreeComparerData(p, 1u);
                     }
                 }
 

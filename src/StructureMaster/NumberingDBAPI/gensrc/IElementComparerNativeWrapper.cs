@@ -50,20 +50,20 @@ namespace Autodesk.Revit.Proxy.DB
                 {
                     global::IElementComparer* p = m_pOwnedObject;
                     // The explicit dispose and class destructor just call 'delete' on the native object.
-                    Module1.hhj(p, 1u);
+                    Module1.DestroyAndFreeComparer(p, 1u);
                 }
-                else if (Module1.hnx() != null)
+                else if (Module1.GetRunningApplication() != null)
                 {
                     global::IElementComparer* p = m_pOwnedObject;
-                    Module1.fvq(Module1.hgx(Module1.hnx()), p);
+                    Module1.DeferDeleteComparer(Module1.GetDeletionQueue(Module1.GetRunningApplication()), p);
                 }
-                else if (Module1.hnw())
+                else if (Module1.CanDeleteNativeObjects())
                 {
                     global::IElementComparer* p = m_pOwnedObject;
                     if (p != null)
                     {
                         // The explicit dispose and class destructor just call 'delete' on the native object.
-                        Module1.hhj(p, 1u);
+                        Module1.DestroyAndFreeComparer(p, 1u);
                     }
                 }
 

@@ -47,11 +47,11 @@ namespace Autodesk.Revit.Proxy.DB
                     // The explicit dispose and class destructor just call 'delete' on the native object.
                     Module1.delete((void*)p, 8);
                 }
-                else if (Module1.hnx() != null)
+                else if (Module1.GetRunningApplication() != null)
                 {
-                    Module1.fuj(Module1.hgx(Module1.hnx()), m_pOwnedObject);
+                    Module1.DeferDeleteIntegerRange(Module1.GetDeletionQueue(Module1.GetRunningApplication()), m_pOwnedObject);
                 }
-                else if (Module1.hnw())
+                else if (Module1.CanDeleteNativeObjects())
                 {
                     // The explicit dispose and class destructor just call 'delete' on the native object.
                     Module1.delete((void*)m_pOwnedObject, 8);
