@@ -185,36 +185,36 @@ internal partial class Module1 {
 }
 
     // Values.
-    internal static unsafe void hhd(NumberingFormatSettings* self) {
+    internal static unsafe void ConstructFormatSettings(NumberingFormatSettings* self) {
   NativeMemory.Clear(self, (nuint)sizeof(NumberingFormatSettings));
 }
 
-    internal static unsafe void hhc(NumberingFormattedParameter* self) {
+    internal static unsafe void ConstructFormattedParameter(NumberingFormattedParameter* self) {
   NativeMemory.Clear(self, (nuint)sizeof(NumberingFormattedParameter));
 }
 
-    internal static unsafe void heo(ForgeTypeId* self) {
-  hek((AString*)self);
+    internal static unsafe void DestroyForgeTypeId(ForgeTypeId* self) {
+  DestroyString((AString*)self);
 }
 
-    internal static unsafe void hek(AString* self) {
+    internal static unsafe void DestroyString(AString* self) {
   free(*(void**)self);
   *(void**)self = null;
 }
 
-    internal static unsafe void hnl(NumberingParameter* to, NumberingParameter* from) {
+    internal static unsafe void CopyNumberingParameter(NumberingParameter* to, NumberingParameter* from) {
   *to = *from;
 }
 
-    internal static unsafe bool hfj(NumberingParameter* left, NumberingParameter* right) {
+    internal static unsafe bool NumberingParametersEqual(NumberingParameter* left, NumberingParameter* right) {
   return SameBytes(left, right);
 }
 
-    internal static unsafe bool hon(ElementId* left, ElementId* right) {
+    internal static unsafe bool ElementIdsEqual(ElementId* left, ElementId* right) {
   return SameBytes(left, right);
 }
 
-    internal static unsafe bool hhq(Pick* left, Pick* right) {
+    internal static unsafe bool PicksEqual(Pick* left, Pick* right) {
   return SameBytes(left, right);
 }
 
@@ -222,26 +222,26 @@ internal partial class Module1 {
   return new ReadOnlySpan<byte>(left, sizeof(T)).SequenceEqual(new ReadOnlySpan<byte>(right, sizeof(T)));
 }
 
-    internal static unsafe void hhk(Pick* self) {}
+    internal static unsafe void DestroyPick(Pick* self) {}
 
-    internal static unsafe ARuntimeClass* hig(ARuntimeClass* pClass) {
+    internal static unsafe ARuntimeClass* GetRuntimeBaseClass(ARuntimeClass* pClass) {
   return *(ARuntimeClass**)pClass;
 }
 
     // Boxes: a handle is one pointer to a box whose first 8 bytes count the handles that share it.
-    internal static unsafe void fxn(UnmanagedBoxTarget* to, UnmanagedBoxTarget* from) {
+    internal static unsafe void AssignUnmanagedBox(UnmanagedBoxTarget* to, UnmanagedBoxTarget* from) {
   ShareBox((long**)to, (long**)from);
 }
 
-    internal static unsafe void fxm(UnmanagedBoxTarget* box) {
+    internal static unsafe void DestroyUnmanagedBox(UnmanagedBoxTarget* box) {
   DropBox((long**)box);
 }
 
-    internal static unsafe void gcv(SharedNativeBox* to, SharedNativeBox* from) {
+    internal static unsafe void CopySharedNativeBox(SharedNativeBox* to, SharedNativeBox* from) {
   ShareBox((long**)to, (long**)from);
 }
 
-    internal static unsafe void gch(SharedNativeHandle* to, SharedNativeHandle* from) {
+    internal static unsafe void CopySharedNativeHandle(SharedNativeHandle* to, SharedNativeHandle* from) {
   ShareBox((long**)to, (long**)from);
 }
 
@@ -284,7 +284,7 @@ internal partial class Module1 {
 
     internal static unsafe std.aud* gzc(avn* self, long head, NumberingParameter* value) {
   long* node = LinkNode(self, head, (ulong)sizeof(std.aud));
-  hnl((NumberingParameter*)(node + 4), value);
+  CopyNumberingParameter((NumberingParameter*)(node + 4), value);
   return (std.aud*)node;
 }
 
@@ -328,7 +328,7 @@ internal partial class Module1 {
   if (head != null) {
     for (long* node = (long*)head[0]; node != head; ) {
       long* next = (long*)node[0];
-      if (picks) hhk((Pick*)(node + 4));
+      if (picks) DestroyPick((Pick*)(node + 4));
       free(node);
       node = next;
     }

@@ -17,6 +17,6 @@ internal struct ForgeTypeId
     [SpecialName]
     public static unsafe void op_Managed_Destruct(ForgeTypeId* typeId)
     {
-        Module1.heo(typeId);
+        Module1.DestroyForgeTypeId(typeId);
     }
 }

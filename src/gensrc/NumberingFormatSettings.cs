@@ -17,6 +17,6 @@ internal struct NumberingFormatSettings
     [SpecialName]
     public static unsafe void op_Managed_Construct(NumberingFormatSettings* settings)
     {
-        Module1.hhd(settings);
+        Module1.ConstructFormatSettings(settings);
     }
 }

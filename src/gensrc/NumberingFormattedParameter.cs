@@ -17,6 +17,6 @@ internal struct NumberingFormattedParameter
     [SpecialName]
     public static unsafe void op_Managed_Construct(NumberingFormattedParameter* parameter)
     {
-        Module1.hhc(parameter);
+        Module1.ConstructFormattedParameter(parameter);
     }
 }

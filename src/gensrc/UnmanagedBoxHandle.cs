@@ -18,14 +18,14 @@ namespace APIUnmanagedBoxes
         {
             if (destination != null)
             {
-                Module1.fxn((UnmanagedBoxTarget*)destination, (UnmanagedBoxTarget*)source);
+                Module1.AssignUnmanagedBox((UnmanagedBoxTarget*)destination, (UnmanagedBoxTarget*)source);
             }
         }
 
         [SpecialName]
         public static unsafe void DestroyNativeBox(UnmanagedBoxHandle* box)
         {
-            Module1.fxm((UnmanagedBoxTarget*)box);
+            Module1.DestroyUnmanagedBox((UnmanagedBoxTarget*)box);
         }
     }
 }
@@ -42,7 +42,7 @@ internal struct SharedNativeBox
         if (destination != null)
         {
             *(long*)destination = 0L;
-            Module1.gcv(destination, source);
+            Module1.CopySharedNativeBox(destination, source);
         }
     }
 }
@@ -59,7 +59,7 @@ internal struct SharedNativeHandle
         if (destination != null)
         {
             *(long*)destination = 0L;
-            Module1.gch(destination, source);
+            Module1.CopySharedNativeHandle(destination, source);
         }
     }
 }

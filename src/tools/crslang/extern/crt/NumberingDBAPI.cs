@@ -600,7 +600,7 @@ internal static unsafe bool IsLessClassHandle(std.avz* self, ARuntimeClass** _Le
 }
 
     internal static unsafe void ConstructAvnNode(avn* _Al, NumberingParameter* _Ptr, NumberingParameter* source) {
-  hnl(_Ptr, source);
+  CopyNumberingParameter(_Ptr, source);
 }
 
     internal static unsafe void CopyAudHandle(std.aud** _Obj, std.aud** source) {
@@ -670,7 +670,7 @@ internal static unsafe bool IsLessClassHandle(std.avz* self, ARuntimeClass** _Le
     internal static unsafe void ReleaseAubHandle(std.aub** _Obj) {}
 
     internal static unsafe void DestroyAvhNode(avh* _Al, std.awj* _Ptr) {
-  hhk((Pick*)_Ptr);
+  DestroyPick((Pick*)_Ptr);
 }
 
     internal static unsafe std.avb* ForwardAvbValue(std.avb* _Val) {
@@ -703,7 +703,7 @@ internal static unsafe bool IsLessClassHandle(std.avz* self, ARuntimeClass** _Le
 
     [return: MarshalAs(UnmanagedType.U1)]
 internal static unsafe bool IsPickEqual(std.awz* self, Pick* _Left, Pick* _Right) {
-  return hhq(_Left, _Right);
+  return PicksEqual(_Left, _Right);
 }
 
     internal static unsafe avn* ToAvnFromAxa(std.axa* self) {
@@ -733,7 +733,7 @@ internal static unsafe avn* AssignAvn(avn* self, avn* other) {
 
     [return: MarshalAs(UnmanagedType.U1)]
 internal static unsafe bool IsNumberingEqual(std.awm* self, NumberingParameter* _Left, NumberingParameter* _Right) {
-  return hfj(_Left, _Right);
+  return NumberingParametersEqual(_Left, _Right);
 }
 
     internal static unsafe avq* ToAvqFromAxc(std.axc* self) {
@@ -763,7 +763,7 @@ internal static unsafe avq* AssignAvq(avq* self, avq* other) {
 
     [return: MarshalAs(UnmanagedType.U1)]
 internal static unsafe bool IsElementEqual(std.awo* self, ElementId* _Left, ElementId* _Right) {
-  return hon(_Left, _Right);
+  return ElementIdsEqual(_Left, _Right);
 }
 
     internal static unsafe std.aub** ForwardAubValue(std.aub** _Val) {
@@ -781,7 +781,7 @@ internal static unsafe bool IsElementEqual(std.awo* self, ElementId* _Left, Elem
 }
 
     internal static unsafe void ConstructAvnPair(avn* self, NumberingParameter* target, NumberingParameter* source) {
-  hnl(target, source);
+  CopyNumberingParameter(target, source);
 }
 
     internal static unsafe std.aud** ForwardAudValue(std.aud** _Val) {
@@ -819,7 +819,7 @@ internal static unsafe bool IsElementEqual(std.awo* self, ElementId* _Left, Elem
     internal static unsafe void DestroyAvnNodeAlt(avn* self, NumberingParameter* parameter) {}
 
     internal static unsafe void DestroyAvhNodeAlt(avh* self, std.awj* node) {
-  hhk((Pick*)node);
+  DestroyPick((Pick*)node);
 }
 
     internal static unsafe std.auc* ForwardAucValue(std.auc* _Val) {
@@ -863,13 +863,13 @@ internal static unsafe bool IsElementEqual(std.awo* self, ElementId* _Left, Elem
 }
 
     internal static unsafe void* DestroyAndFreeAwj(std.awj* self, uint flags) {
-  hhk((Pick*)self);
+  DestroyPick((Pick*)self);
   if ((flags & 1) != 0) delete((void*)self, (ulong)(56));
   return (void*)self;
 }
 
     internal static unsafe void DestroyAwj(std.awj* self) {
-  hhk((Pick*)self);
+  DestroyPick((Pick*)self);
 }
 
     internal static unsafe ARuntimeClass** GetClassTarget(std.auo* _Tuple) {
@@ -1026,7 +1026,7 @@ internal static unsafe bool IsElementEqual(std.awo* self, ElementId* _Left, Elem
 }
 
     internal static unsafe void ConstructAvnNodeAlt(avn* _Al, NumberingParameter* _Ptr, NumberingParameter* source) {
-  hnl(_Ptr, source);
+  CopyNumberingParameter(_Ptr, source);
 }
 
     internal static unsafe std.aub** ForwardAubArgB(std.aub** _Arg) {
@@ -1039,7 +1039,7 @@ internal static unsafe bool IsElementEqual(std.awo* self, ElementId* _Left, Elem
 }
 
     internal static unsafe void ConstructAvnPairAlt(avn* self, NumberingParameter* target, NumberingParameter* source) {
-  hnl(target, source);
+  CopyNumberingParameter(target, source);
 }
 
     internal static uint MaxUint() {
@@ -1070,7 +1070,7 @@ internal static unsafe bool IsElementEqual(std.awo* self, ElementId* _Left, Elem
 }
 
     internal static unsafe void* DestroyAndFreeString(AString* self, uint flags) {
-  hek(self);
+  DestroyString(self);
   if ((flags & 1) != 0) delete((void*)self, (ulong)(8));
   return (void*)self;
 }
@@ -1085,6 +1085,6 @@ internal static unsafe bool IsElementEqual(std.awo* self, ElementId* _Left, Elem
     internal static unsafe void NoOpDeallocB(ulong unusedSize, void* unusedPointer) {}
 
     internal static unsafe ARuntimeClass* GetBaseClass(ARuntimeClass* pClass) {
-  return hig(pClass);
+  return GetRuntimeBaseClass(pClass);
 }
 }
