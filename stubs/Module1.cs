@@ -259,19 +259,19 @@ internal partial class Module1 {
 }
 
     // Containers are {head node, count}; a node is {next, prev, 16 bytes, value at offset 32}, a head's links point at itself.
-    internal static unsafe std.aud* gvq(avn* _Al) {
+    internal static unsafe std.aud* MakeNumberingParameterHead(avn* _Al) {
   return (std.aud*)MakeHead((ulong)sizeof(std.aud));
 }
 
-    internal static unsafe std.aug* gvp(avq* _Al) {
+    internal static unsafe std.aug* MakeElementIdHead(avq* _Al) {
   return (std.aug*)MakeHead((ulong)sizeof(std.aug));
 }
 
-    internal static unsafe std.aub* gyx(avh* _Al) {
+    internal static unsafe std.aub* MakePickHead(avh* _Al) {
   return (std.aub*)MakeHead((ulong)sizeof(std.aub));
 }
 
-    internal static unsafe std.aun* gxl(auq* _Al) {
+    internal static unsafe std.aun* MakeClassMapHead(auq* _Al) {
   return (std.aun*)MakeHead((ulong)sizeof(std.aun));
 }
 
@@ -282,13 +282,13 @@ internal partial class Module1 {
   return head;
 }
 
-    internal static unsafe std.aud* gzc(avn* self, long head, NumberingParameter* value) {
+    internal static unsafe std.aud* MakeNumberingParameterNode(avn* self, long head, NumberingParameter* value) {
   long* node = LinkNode(self, head, (ulong)sizeof(std.aud));
   CopyNumberingParameter((NumberingParameter*)(node + 4), value);
   return (std.aud*)node;
 }
 
-    internal static unsafe std.aug* gze(avq* self, long head, ElementId* value) {
+    internal static unsafe std.aug* MakeElementIdNode(avq* self, long head, ElementId* value) {
   long* node = LinkNode(self, head, (ulong)sizeof(std.aug));
   *(ElementId*)(node + 4) = *value;
   return (std.aug*)node;
@@ -306,19 +306,19 @@ internal partial class Module1 {
   return node;
 }
 
-    internal static unsafe void gqw(std.atj* self) {
+    internal static unsafe void ClearNumberingParameterList(std.atj* self) {
   FreeNodes(self, false);
 }
 
-    internal static unsafe void grc(std.atl* self) {
+    internal static unsafe void ClearElementIdList(std.atl* self) {
   FreeNodes(self, false);
 }
 
-    internal static unsafe void gqk(std.arx* self) {
+    internal static unsafe void ClearArx(std.arx* self) {
   FreeNodes(self, false);
 }
 
-    internal static unsafe void gss(std.auc* self, avh* _Al) {
+    internal static unsafe void ClearPickList(std.auc* self, avh* _Al) {
   FreeNodes(self, true);
 }
 
@@ -337,24 +337,24 @@ internal partial class Module1 {
   NativeMemory.Clear(container, 16);
 }
 
-    internal static unsafe void grn(auq* _Al, std.avj* pair, std.piecewise_construct_t* tag, std.auo* first, std.lk* second) {
+    internal static unsafe void ConstructClassMapPair(auq* _Al, std.avj* pair, std.piecewise_construct_t* tag, std.auo* first, std.lk* second) {
   *(ARuntimeClass**)pair = *GetClassTarget(first);
   ((long*)pair)[1] = 0;
 }
 
-    internal static unsafe uint gwa(auq* _Al) {
+    internal static unsafe uint GetClassMapMaxSize(auq* _Al) {
   return MaxUint() / (uint)sizeof(std.aun);
 }
 
-    internal static unsafe uint gxs(avh* _Al) {
+    internal static unsafe uint GetPickListMaxSize(avh* _Al) {
   return MaxUint() / (uint)sizeof(std.aub);
 }
 
-    internal static unsafe uint gxx(avn* _Al) {
+    internal static unsafe uint GetNumberingParameterListMaxSize(avn* _Al) {
   return MaxUint() / (uint)sizeof(std.aud);
 }
 
-    internal static unsafe uint gyc(avq* _Al) {
+    internal static unsafe uint GetElementIdListMaxSize(avq* _Al) {
   return MaxUint() / (uint)sizeof(std.aug);
 }
 }

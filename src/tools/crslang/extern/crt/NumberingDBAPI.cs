@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1 {
     internal static unsafe void ReleaseBuffer(crs.arr* _Al, std.apf* _Ptr) {
-  grc((std.atl*)_Ptr);
+  ClearElementIdList((std.atl*)_Ptr);
 }
 
     internal static unsafe void FreeBlockRange(crs.asy* _Al, std.asz* _Ptr, ulong _Count) {
@@ -213,7 +213,7 @@ internal static unsafe bool IsSlotAllocated(crs.apy* self) {
 }
 
     internal static unsafe void ReleaseArrayElements(crs.asu* self, std.arx* element) {
-  gqk(element);
+  ClearArx(element);
 }
 
     internal static unsafe ARuntimeClass** ForwardClassArg(ARuntimeClass** _Arg) {
@@ -234,7 +234,7 @@ internal static unsafe bool IsSlotAllocated(crs.apy* self) {
 }
 
     internal static unsafe void ReleaseRawNodes(crs.arp* self, std.apd* node) {
-  gqw((std.atj*)node);
+  ClearNumberingParameterList((std.atj*)node);
 }
 
     internal static unsafe void DeallocateRawNodes(crs.arp* _Al, std.apd* _Ptr) {
@@ -246,7 +246,7 @@ internal static unsafe bool IsSlotAllocated(crs.apy* self) {
 }
 
     internal static unsafe void ReleaseBufferNodes(crs.arr* self, std.apf* node) {
-  grc((std.atl*)node);
+  ClearElementIdList((std.atl*)node);
 }
 
     internal static unsafe void DeallocateBuffer(crs.arr* _Al, std.apf* _Ptr) {
@@ -355,23 +355,23 @@ internal static unsafe bool IsSameTreeIterator(std.akb* self, std.akb* _Right) {
 }
 
     internal static unsafe void* DestroyAndFreeRaw(std.apd* self, uint flags) {
-  gqw((std.atj*)self);
+  ClearNumberingParameterList((std.atj*)self);
   if ((flags & 1) != 0) delete((void*)self, (ulong)(16));
   return (void*)self;
 }
 
     internal static unsafe void DestroyRaw(std.apd* self) {
-  gqw((std.atj*)self);
+  ClearNumberingParameterList((std.atj*)self);
 }
 
     internal static unsafe void* DestroyAndFreeBuffer(std.apf* self, uint flags) {
-  grc((std.atl*)self);
+  ClearElementIdList((std.atl*)self);
   if ((flags & 1) != 0) delete((void*)self, (ulong)(16));
   return (void*)self;
 }
 
     internal static unsafe void DestroyBuffer(std.apf* self) {
-  grc((std.atl*)self);
+  ClearElementIdList((std.atl*)self);
 }
 
     internal static unsafe void FreeSlotNodes(crs.asy* self, std.asz* node) {
@@ -412,7 +412,7 @@ internal static unsafe bool IsSameTreeIterator(std.akb* self, std.akb* _Right) {
 }
 
     internal static unsafe void ConstructPairNode(auq* _Al, std.avj* _Ptr, std.piecewise_construct_t* tag, std.auo* first, std.lk* second) {
-  grn(_Al, _Ptr, tag, first, second);
+  ConstructClassMapPair(_Al, _Ptr, tag, first, second);
 }
 
     internal static unsafe void CopyHandleTo(std.aun** _Obj, std.aun** source) {
@@ -519,7 +519,7 @@ internal static unsafe bool IsLessClassHandle(std.avz* self, ARuntimeClass** _Le
 }
 
     internal static unsafe void ClearAsr(std.asr* self) {
-  gss((std.auc*)self, (avh*)self);
+  ClearPickList((std.auc*)self, (avh*)self);
 }
 
     internal static unsafe std.asz* AllocateSlotNodes(crs.asy* self, ulong nObjects) {
@@ -682,7 +682,7 @@ internal static unsafe bool IsLessClassHandle(std.avz* self, ARuntimeClass** _Le
 }
 
     internal static unsafe uint GetAuqSize(auq* _Al) {
-  return gwa(_Al);
+  return GetClassMapMaxSize(_Al);
 }
 
     internal static unsafe auq* GetAuqHandle(std.aul* self) {
@@ -831,7 +831,7 @@ internal static unsafe bool IsElementEqual(std.awo* self, ElementId* _Left, Elem
 }
 
     internal static unsafe void InitAulHandle(std.aul* self) {
-  *(long*)self = (long)gxl((auq*)self);
+  *(long*)self = (long)MakeClassMapHead((auq*)self);
 }
 
     internal static unsafe std.awz* ToAwzFromAxo(std.axo* self) {
@@ -839,7 +839,7 @@ internal static unsafe bool IsElementEqual(std.awo* self, ElementId* _Left, Elem
 }
 
     internal static unsafe uint GetAvhSize(avh* _Al) {
-  return gxs(_Al);
+  return GetPickListMaxSize(_Al);
 }
 
     internal static unsafe avh* GetAvhHandle(std.asr* self) {
@@ -851,7 +851,7 @@ internal static unsafe bool IsElementEqual(std.awo* self, ElementId* _Left, Elem
 }
 
     internal static unsafe uint GetAvnSize(avn* _Al) {
-  return gxx(_Al);
+  return GetNumberingParameterListMaxSize(_Al);
 }
 
     internal static unsafe std.awo* ToAwoFromAwn(std.awn* self) {
@@ -859,7 +859,7 @@ internal static unsafe bool IsElementEqual(std.awo* self, ElementId* _Left, Elem
 }
 
     internal static unsafe uint GetAvqSize(avq* _Al) {
-  return gyc(_Al);
+  return GetElementIdListMaxSize(_Al);
 }
 
     internal static unsafe void* DestroyAndFreeAwj(std.awj* self, uint flags) {
@@ -923,15 +923,15 @@ internal static unsafe bool IsElementEqual(std.awo* self, ElementId* _Left, Elem
 }
 
     internal static unsafe void InitAsrHandle(std.asr* self) {
-  *(long*)self = (long)gyx((avh*)self);
+  *(long*)self = (long)MakePickHead((avh*)self);
 }
 
     internal static unsafe void InitAtjHandle(std.atj* self) {
-  *(long*)self = (long)gvq((avn*)self);
+  *(long*)self = (long)MakeNumberingParameterHead((avn*)self);
 }
 
     internal static unsafe void InitAtlHandle(std.atl* self) {
-  *(long*)self = (long)gvp((avq*)self);
+  *(long*)self = (long)MakeElementIdHead((avq*)self);
 }
 
     internal static unsafe std.auo* ForwardAuoValue(std.auo* _Arg) {
@@ -940,12 +940,12 @@ internal static unsafe bool IsElementEqual(std.awo* self, ElementId* _Left, Elem
 
     internal static unsafe std.aud* MakeAudFromNumbering(std.atj* self, NumberingParameter* value) {
   long head = *(long*)self;
-  return gzc((avn*)self, head, value);
+  return MakeNumberingParameterNode((avn*)self, head, value);
 }
 
     internal static unsafe std.aug* MakeAugFromElement(std.atl* self, ElementId* value) {
   long head = *(long*)self;
-  return gze((avq*)self, head, value);
+  return MakeElementIdNode((avq*)self, head, value);
 }
 
     internal static unsafe std.aug** ForwardAugArgAlt(std.aug** _Arg) {
