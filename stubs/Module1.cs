@@ -75,8 +75,8 @@ internal partial class Module1 {
     private static unsafe void* DestroyLink(ProxyLink* self, uint flags) {
   ReleaseWeakBlock(*(long**)self);
   *(long**)self = null;
-  if ((flags & 1) != 0) delete((void*)self, (ulong)(8));
-  return (void*)self;
+  if ((flags & 1) != 0) delete(self, 8);
+  return self;
 }
 
     private static unsafe void ReleaseWeakBlock(long* block) {
@@ -111,7 +111,7 @@ internal partial class Module1 {
     internal static unsafe void DestroySchemaSettings(AdvancedNumberingSchemaSettings* self) {}
 
     internal static unsafe void FreeSchemaSettings(AdvancedNumberingSchemaSettings* self) {
-  delete((void*)self, (ulong)sizeof(AdvancedNumberingSchemaSettings));
+  delete(self, (ulong)sizeof(AdvancedNumberingSchemaSettings));
 }
 
     internal static unsafe ElementComparerByIdData* NewComparerByIdData() {
@@ -134,14 +134,14 @@ internal partial class Module1 {
 
     internal static unsafe void* DestroyAndFreeComparerData(ElementComparerData* self, uint flags) {
   DestroyReferenceable(self);
-  if ((flags & 1) != 0) delete((void*)self, (ulong)sizeof(ElementComparerData));
-  return (void*)self;
+  if ((flags & 1) != 0) delete(self, (ulong)sizeof(ElementComparerData));
+  return self;
 }
 
     internal static unsafe void* DestroyAndFreeComparer(IElementComparer* self, uint flags) {
   DestroyReferenceable(self);
-  if ((flags & 1) != 0) delete((void*)self, (ulong)sizeof(IElementComparer));
-  return (void*)self;
+  if ((flags & 1) != 0) delete(self, (ulong)sizeof(IElementComparer));
+  return self;
 }
 
     // Deferred deletion: no application runs beside the stand-in, so its queue deletes at once.
@@ -160,16 +160,16 @@ internal partial class Module1 {
 
     internal static unsafe void DeferDeleteComparerById(void* queue, ElementComparerById* p) {
   DestroyComparerById(p);
-  delete((void*)p, 56);
+  delete(p, 56);
 }
 
     internal static unsafe void DeferDeleteComparerByParameter(void* queue, ElementComparerByParameter* p) {
   DestroyComparerByParameter(p);
-  delete((void*)p, 64);
+  delete(p, 64);
 }
 
     internal static unsafe void DeferDeleteIntegerRange(void* queue, IntegerRange* p) {
-  delete((void*)p, 8);
+  delete(p, 8);
 }
 
     internal static unsafe void DeferDeleteComparerData(void* queue, ElementComparerData* p) {

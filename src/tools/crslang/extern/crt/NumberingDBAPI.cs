@@ -15,7 +15,7 @@ internal partial class Module1 {
 }
 
     internal static unsafe std.arx* AllocateArray(crs.asu* _Al, ulong _Count) {
-  return (std.arx*)calloc(_Count, (ulong)(16));
+  return (std.arx*)calloc(_Count, 16);
 }
 
     internal static unsafe void DisposeIteratorA(crs.atn* self) {}
@@ -47,11 +47,11 @@ internal static unsafe bool IsNonNullHandle(crs.ars* self) {
 }
 
     internal static unsafe void CopyRecords104(void* toObj, void* fromObj, ulong count, [MarshalAs(UnmanagedType.U1)] bool unused) {
-  memmove(toObj, fromObj, count * (ulong)(104));
+  memmove(toObj, fromObj, count * 104);
 }
 
     internal static unsafe void CopyRecords8(void* toObj, void* fromObj, ulong count, [MarshalAs(UnmanagedType.U1)] bool unused) {
-  memmove(toObj, fromObj, count * (ulong)(8));
+  memmove(toObj, fromObj, count * 8);
 }
 
     internal static unsafe std70.ari* AssignSequenceInfo(std70.ari* self, NumberingSequenceInfo* _Ptr) {
@@ -65,7 +65,7 @@ internal static unsafe bool IsNonNullHandle(crs.ars* self) {
 }
 
     internal static unsafe void CopyPointerSlots(void* toObj, void* fromObj, ulong count, [MarshalAs(UnmanagedType.U1)] bool unused) {
-  memmove(toObj, fromObj, count * (ulong)(8));
+  memmove(toObj, fromObj, count * 8);
 }
 
     internal static unsafe crs.asy* ToSlotHandle(crs.apy* self) {
@@ -101,7 +101,7 @@ internal static unsafe bool IsSlotAllocated(crs.apy* self) {
 }
 
     internal static unsafe NumberingParameter* GetIteratorValueAddress(std.aka* self) {
-  return (NumberingParameter*)(*(long*)self + (long)32);
+  return (NumberingParameter*)(*(long*)self + 32);
 }
 
     internal static unsafe std.aka* CopyIteratorFrom(std.atj* self, std.aka* result) {
@@ -118,7 +118,7 @@ internal static unsafe bool IsSlotAllocated(crs.apy* self) {
 }
 
     internal static unsafe std.apd* AllocateRawNodes(crs.arp* self, ulong nObjects) {
-  return (std.apd*)calloc(nObjects, (ulong)(16));
+  return (std.apd*)calloc(nObjects, 16);
 }
 
     internal static unsafe std70.ara* AssignFormattedTarget(std70.ara* self, NumberingFormattedParameter* _Ptr) {
@@ -127,7 +127,7 @@ internal static unsafe bool IsSlotAllocated(crs.apy* self) {
 }
 
     internal static unsafe void CopyFormattedRecords(void* toObj, void* fromObj, ulong count, [MarshalAs(UnmanagedType.U1)] bool unused) {
-  memmove(toObj, fromObj, count * (ulong)(48));
+  memmove(toObj, fromObj, count * 48);
 }
 
     internal static unsafe alm* AssignPickTarget(alm* self, Pick* pick) {
@@ -156,7 +156,7 @@ internal static unsafe bool IsSlotAllocated(crs.apy* self) {
 }
 
     internal static unsafe ElementId* GetTreeValueAddress(std.akb* self) {
-  return (ElementId*)(*(long*)self + (long)32);
+  return (ElementId*)(*(long*)self + 32);
 }
 
     internal static unsafe std.akb* CopyTreeIteratorFrom(std.atl* self, std.akb* result) {
@@ -173,14 +173,14 @@ internal static unsafe bool IsSlotAllocated(crs.apy* self) {
 }
 
     internal static unsafe std.apf* AllocateTreeBlocks(crs.arr* self, ulong nObjects) {
-  return (std.apf*)calloc(nObjects, (ulong)(16));
+  return (std.apf*)calloc(nObjects, 16);
 }
 
-    internal static unsafe aov* GetProxyHandleA(akn* self) {
+    internal static unsafe aov* GetAknTarget(akn* self) {
   return (aov*)GetLinkTarget((ProxyLink*)self);
 }
 
-    internal static unsafe aox* GetProxyHandleB(akm* self) {
+    internal static unsafe aox* GetAkmTarget(akm* self) {
   return (aox*)GetLinkTarget((ProxyLink*)self);
 }
 
@@ -258,7 +258,7 @@ internal static unsafe bool IsSlotAllocated(crs.apy* self) {
 }
 
     internal static unsafe std.asz* AllocateSlotBlock(crs.asy* _Al, ulong _Count) {
-  return (std.asz*)calloc(_Count, (ulong)(16));
+  return (std.asz*)calloc(_Count, 16);
 }
 
     internal static unsafe std.avb* ToAvbView(std.aul* self) {
@@ -278,7 +278,7 @@ internal static unsafe bool IsSlotAllocated(crs.apy* self) {
 }
 
     internal static unsafe std.arx* AllocateArrayRaw(crs.asu* self, ulong nObjects) {
-  return (std.arx*)calloc(nObjects, (ulong)(16));
+  return (std.arx*)calloc(nObjects, 16);
 }
 
     internal static unsafe std.avd* InitAvdNode(std.avd* self, std.aub* _Pnode, std.auc* _Plist) {
@@ -305,7 +305,7 @@ internal static unsafe bool IsSlotAllocated(crs.apy* self) {
 
     [return: MarshalAs(UnmanagedType.U1)]
 internal static unsafe bool IsSameIterator(std.aka* self, std.aka* _Right) {
-  return ((*(long*)self == *(long*)_Right) ? 1 : 0) != 0;
+  return *(long*)self == *(long*)_Right;
 }
 
     internal static unsafe std.aue* ToAueHandle(std.atj* self) {
@@ -328,7 +328,7 @@ internal static unsafe bool IsSameIterator(std.aka* self, std.aka* _Right) {
 
     [return: MarshalAs(UnmanagedType.U1)]
 internal static unsafe bool IsSameTreeIterator(std.akb* self, std.akb* _Right) {
-  return ((*(long*)self == *(long*)_Right) ? 1 : 0) != 0;
+  return *(long*)self == *(long*)_Right;
 }
 
     internal static unsafe std.auh* ToAuhHandle(std.atl* self) {
@@ -346,8 +346,8 @@ internal static unsafe bool IsSameTreeIterator(std.akb* self, std.akb* _Right) {
 
     internal static unsafe void* DestroyAndFreeSlot(std.asz* self, uint flags) {
   ClearAsr((std.asr*)self);
-  if ((flags & 1) != 0) delete((void*)self, (ulong)(16));
-  return (void*)self;
+  if ((flags & 1) != 0) delete(self, 16);
+  return self;
 }
 
     internal static unsafe void DestroySlot(std.asz* self) {
@@ -356,8 +356,8 @@ internal static unsafe bool IsSameTreeIterator(std.akb* self, std.akb* _Right) {
 
     internal static unsafe void* DestroyAndFreeRaw(std.apd* self, uint flags) {
   ClearNumberingParameterList((std.atj*)self);
-  if ((flags & 1) != 0) delete((void*)self, (ulong)(16));
-  return (void*)self;
+  if ((flags & 1) != 0) delete(self, 16);
+  return self;
 }
 
     internal static unsafe void DestroyRaw(std.apd* self) {
@@ -366,8 +366,8 @@ internal static unsafe bool IsSameTreeIterator(std.akb* self, std.akb* _Right) {
 
     internal static unsafe void* DestroyAndFreeBuffer(std.apf* self, uint flags) {
   ClearElementIdList((std.atl*)self);
-  if ((flags & 1) != 0) delete((void*)self, (ulong)(16));
-  return (void*)self;
+  if ((flags & 1) != 0) delete(self, 16);
+  return self;
 }
 
     internal static unsafe void DestroyBuffer(std.apf* self) {
@@ -453,7 +453,7 @@ internal static unsafe bool IsSameTreeIterator(std.akb* self, std.akb* _Right) {
 
     internal static unsafe std.aun* ExchangeHandle(std.aun** _Val, void** _New_val) {
   long _Old_val = *(long*)_Val;
-  *(long*)_Val = (long)(*(long*)_New_val);
+  *(long*)_Val = *(long*)_New_val;
   return (std.aun*)_Old_val;
 }
 
@@ -511,7 +511,7 @@ internal static unsafe bool IsSameTreeIterator(std.akb* self, std.akb* _Right) {
 
     [return: MarshalAs(UnmanagedType.U1)]
 internal static unsafe bool IsLessClassHandle(std.avz* self, ARuntimeClass** _Left, ARuntimeClass** _Right) {
-  return (((ulong)(*(long*)_Left) < (ulong)(*(long*)_Right)) ? 1 : 0) != 0;
+  return (ulong)*(long*)_Left < (ulong)*(long*)_Right;
 }
 
     internal static unsafe avh* ToAvhHandle(std.asr* self) {
@@ -523,7 +523,7 @@ internal static unsafe bool IsLessClassHandle(std.avz* self, ARuntimeClass** _Le
 }
 
     internal static unsafe std.asz* AllocateSlotNodes(crs.asy* self, ulong nObjects) {
-  return (std.asz*)calloc(nObjects, (ulong)(16));
+  return (std.asz*)calloc(nObjects, 16);
 }
 
     internal static unsafe avn* ForwardAvnPair(avn* self, avn* _Al) {
@@ -643,7 +643,7 @@ internal static unsafe bool IsLessClassHandle(std.avz* self, ARuntimeClass** _Le
 
     internal static unsafe std.aug* ExchangeAugHandle(std.aug** _Val, void** _New_val) {
   long _Old_val = *(long*)_Val;
-  *(long*)_Val = (long)(*(long*)_New_val);
+  *(long*)_Val = *(long*)_New_val;
   return (std.aug*)_Old_val;
 }
 
@@ -653,7 +653,7 @@ internal static unsafe bool IsLessClassHandle(std.avz* self, ARuntimeClass** _Le
 
     internal static unsafe std.aud* ExchangeAudHandle(std.aud** _Val, void** _New_val) {
   long _Old_val = *(long*)_Val;
-  *(long*)_Val = (long)(*(long*)_New_val);
+  *(long*)_Val = *(long*)_New_val;
   return (std.aud*)_Old_val;
 }
 
@@ -663,7 +663,7 @@ internal static unsafe bool IsLessClassHandle(std.avz* self, ARuntimeClass** _Le
 
     internal static unsafe std.aub* ExchangeAubHandle(std.aub** _Val, void** _New_val) {
   long _Old_val = *(long*)_Val;
-  *(long*)_Val = (long)(*(long*)_New_val);
+  *(long*)_Val = *(long*)_New_val;
   return (std.aub*)_Old_val;
 }
 
@@ -864,8 +864,8 @@ internal static unsafe bool IsElementEqual(std.awo* self, ElementId* _Left, Elem
 
     internal static unsafe void* DestroyAndFreeAwj(std.awj* self, uint flags) {
   DestroyPick((Pick*)self);
-  if ((flags & 1) != 0) delete((void*)self, (ulong)(56));
-  return (void*)self;
+  if ((flags & 1) != 0) delete(self, 56);
+  return self;
 }
 
     internal static unsafe void DestroyAwj(std.awj* self) {
@@ -886,19 +886,19 @@ internal static unsafe bool IsElementEqual(std.awo* self, ElementId* _Left, Elem
 
     internal static unsafe std.aub* ExchangeAubValue(std.aub** _Val, std.aub** _New_val) {
   long _Old_val = *(long*)_Val;
-  *(long*)_Val = (long)(*(long*)_New_val);
+  *(long*)_Val = *(long*)_New_val;
   return (std.aub*)_Old_val;
 }
 
     internal static unsafe std.aud* ExchangeAudValue(std.aud** _Val, std.aud** _New_val) {
   long _Old_val = *(long*)_Val;
-  *(long*)_Val = (long)(*(long*)_New_val);
+  *(long*)_Val = *(long*)_New_val;
   return (std.aud*)_Old_val;
 }
 
     internal static unsafe std.aug* ExchangeAugValue(std.aug** _Val, std.aug** _New_val) {
   long _Old_val = *(long*)_Val;
-  *(long*)_Val = (long)(*(long*)_New_val);
+  *(long*)_Val = *(long*)_New_val;
   return (std.aug*)_Old_val;
 }
 
@@ -968,7 +968,7 @@ internal static unsafe bool IsElementEqual(std.awo* self, ElementId* _Left, Elem
 
     internal static unsafe std.aun* ExchangeAunHandle(std.aun** _Val, std.aun** _New_val) {
   long _Old_val = *(long*)_Val;
-  *(long*)_Val = (long)(*(long*)_New_val);
+  *(long*)_Val = *(long*)_New_val;
   return (std.aun*)_Old_val;
 }
 
@@ -1050,7 +1050,7 @@ internal static unsafe bool IsElementEqual(std.awo* self, ElementId* _Left, Elem
   return self;
 }
 
-    internal static unsafe uint* MaxUintPointer(uint* _Left, uint* _Right) {
+    internal static unsafe uint* MinUintPointer(uint* _Left, uint* _Right) {
   if (*_Right >= *_Left) return _Left;
   return _Right;
 }
@@ -1071,12 +1071,12 @@ internal static unsafe bool IsElementEqual(std.awo* self, ElementId* _Left, Elem
 
     internal static unsafe void* DestroyAndFreeString(AString* self, uint flags) {
   DestroyString(self);
-  if ((flags & 1) != 0) delete((void*)self, (ulong)(8));
-  return (void*)self;
+  if ((flags & 1) != 0) delete(self, 8);
+  return self;
 }
 
     internal static unsafe void CopyEightByteRange(void* toObj, void* fromObj, ulong count) {
-  ulong copyBytes = count * (ulong)(8);
+  ulong copyBytes = count * 8;
   memcpy_s(toObj, copyBytes, fromObj, copyBytes);
 }
 
