@@ -51,7 +51,7 @@ namespace Autodesk.Revit.Proxy.DB
                     ElementComparerById* p = m_pOwnedObject;
                     // The explicit dispose and class destructor just call 'delete' on the native object.
                     Module1.DestroyComparerById(p);
-                    Module1.delete((void*)p, 56);
+                    Module1.delete(p, 56);
                 }
                 else if (Module1.GetRunningApplication() != null)
                 {
@@ -65,7 +65,7 @@ namespace Autodesk.Revit.Proxy.DB
                     {
                         // The explicit dispose and class destructor just call 'delete' on the native object.
                         Module1.DestroyComparerById(p);
-                        Module1.delete((void*)p, 56);
+                        Module1.delete(p, 56);
                     }
                 }
 
@@ -81,7 +81,7 @@ namespace Autodesk.Revit.Proxy.DB
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                var val = (bool)((m_pOwnedObject != null) ? true : m_wpRefObject.isValid());
+                var val = m_pOwnedObject != null || m_wpRefObject.isValid();
                 GC.KeepAlive(this);
                 return val;
             }
@@ -90,10 +90,9 @@ namespace Autodesk.Revit.Proxy.DB
         protected unsafe ElementComparerById* getValidObject()
         {
             ElementComparerById* pMO;
-            var val = m_pOwnedObject;
-            if (val != null)
+            if (m_pOwnedObject != null)
             {
-                pMO = val;
+                pMO = m_pOwnedObject;
             }
             else
             {

@@ -54,14 +54,14 @@ namespace Autodesk.Revit
             {
                 if (!statusOk)
                 {
-                    Module1.delete((void*)wpLink, 8);
+                    Module1.delete(wpLink, 8);
                 }
             }
         }
 
         internal unsafe ElementComparerById* getValidPtr()
         {
-            Module1.validateManagedInstance((void*)m_weakPtr);
+            Module1.validateManagedInstance(m_weakPtr);
             var pLink = (ElementComparerById*)Module1.GetLinkTarget((ProxyLink*)m_weakPtr); Module1.validateNativeInstance(pLink);
             System.GC.KeepAlive(this);
             return pLink;

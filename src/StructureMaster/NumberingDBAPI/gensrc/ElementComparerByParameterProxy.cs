@@ -51,7 +51,7 @@ namespace Autodesk.Revit.Proxy.DB
                     ElementComparerByParameter* p = m_pOwnedObject;
                     // The explicit dispose and class destructor just call 'delete' on the native object.
                     Module1.DestroyComparerByParameter(p);
-                    Module1.delete((void*)p, 64);
+                    Module1.delete(p, 64);
                 }
                 else if (Module1.GetRunningApplication() != null)
                 {
@@ -65,7 +65,7 @@ namespace Autodesk.Revit.Proxy.DB
                     {
                         // The explicit dispose and class destructor just call 'delete' on the native object.
                         Module1.DestroyComparerByParameter(p);
-                        Module1.delete((void*)p, 64);
+                        Module1.delete(p, 64);
                     }
                 }
 
@@ -81,7 +81,7 @@ namespace Autodesk.Revit.Proxy.DB
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                var val = (bool)((m_pOwnedObject != null) ? true : m_wpRefObject.isValid());
+                var val = m_pOwnedObject != null || m_wpRefObject.isValid();
                 GC.KeepAlive(this);
                 return val;
             }
@@ -90,10 +90,9 @@ namespace Autodesk.Revit.Proxy.DB
         protected unsafe ElementComparerByParameter* getValidObject()
         {
             ElementComparerByParameter* pMO;
-            var val = m_pOwnedObject;
-            if (val != null)
+            if (m_pOwnedObject != null)
             {
-                pMO = val;
+                pMO = m_pOwnedObject;
             }
             else
             {

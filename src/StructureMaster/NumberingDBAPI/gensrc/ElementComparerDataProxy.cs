@@ -84,7 +84,7 @@ namespace Autodesk.Revit.Proxy.DB
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                var val = (bool)((m_pOwnedObject != null) ? true : m_wpRefObject.isValid());
+                var val = m_pOwnedObject != null || m_wpRefObject.isValid();
                 GC.KeepAlive(this);
                 return val;
             }
@@ -93,10 +93,9 @@ namespace Autodesk.Revit.Proxy.DB
         protected unsafe ElementComparerData* getValidObject()
         {
             ElementComparerData* pMO;
-            var val = m_pOwnedObject;
-            if (val != null)
+            if (m_pOwnedObject != null)
             {
-                pMO = val;
+                pMO = m_pOwnedObject;
             }
             else
             {

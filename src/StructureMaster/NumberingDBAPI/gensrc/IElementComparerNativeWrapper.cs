@@ -74,10 +74,9 @@ namespace Autodesk.Revit.Proxy.DB
         protected unsafe global::IElementComparer* getValidObject()
         {
             global::IElementComparer* pMO;
-            var val = m_pOwnedObject;
-            if (val != null)
+            if (m_pOwnedObject != null)
             {
-                pMO = val;
+                pMO = m_pOwnedObject;
             }
             else
             {

@@ -45,7 +45,7 @@ namespace Autodesk.Revit.Proxy.DB
                 {
                     IntegerRange* p = m_pOwnedObject;
                     // The explicit dispose and class destructor just call 'delete' on the native object.
-                    Module1.delete((void*)p, 8);
+                    Module1.delete(p, 8);
                 }
                 else if (Module1.GetRunningApplication() != null)
                 {
@@ -54,7 +54,7 @@ namespace Autodesk.Revit.Proxy.DB
                 else if (Module1.CanDeleteNativeObjects())
                 {
                     // The explicit dispose and class destructor just call 'delete' on the native object.
-                    Module1.delete((void*)m_pOwnedObject, 8);
+                    Module1.delete(m_pOwnedObject, 8);
                 }
 
                 m_pOwnedObject = null;
