@@ -16,12 +16,12 @@ namespace Autodesk.Revit
     {
         private unsafe ElementComparerWeakLink* m_weakPtr;
 
-        private void Finalize()
+        private void ReleaseOnDispose()
         {
             deleteWeakPointer();
         }
 
-        private void Destruct()
+        private void ReleaseOnFinalize()
         {
             deleteWeakPointer();
         }

@@ -20,13 +20,13 @@ namespace Autodesk.Revit.Proxy.DB
             GC.KeepAlive(this);
         }
 
-        private void Finalize()
+        private void ReleaseOnDispose()
         {
             ReleaseUnmanagedResources(true);
             GC.SuppressFinalize(this);
         }
 
-        private void Destruct()
+        private void ReleaseOnFinalize()
         {
             ReleaseUnmanagedResources(false);
         }

@@ -30,13 +30,13 @@ namespace Autodesk.Revit.Proxy.DB
         {
         }
 
-        private void Finalize()
+        private void ReleaseOnDispose()
         {
             ReleaseUnmanagedResources(true);
             GC.SuppressFinalize(this);
         }
 
-        private void Destruct()
+        private void ReleaseOnFinalize()
         {
             ReleaseUnmanagedResources(false);
         }
@@ -52,7 +52,7 @@ namespace Autodesk.Revit.Proxy.DB
             {
                 try
                 {
-                    Finalize();
+                    ReleaseOnDispose();
                 }
                 finally
                 {

@@ -31,13 +31,13 @@ namespace Autodesk.Revit.Proxy.DB
             }
         }
 
-        private void Finalize()
+        private void ReleaseOnDispose()
         {
             ReleaseUnmanagedResources(true);
             GC.SuppressFinalize(this);
         }
 
-        private void Destruct()
+        private void ReleaseOnFinalize()
         {
             ReleaseUnmanagedResources(false);
         }
@@ -119,7 +119,7 @@ namespace Autodesk.Revit.Proxy.DB
             {
                 try
                 {
-                    Finalize();
+                    ReleaseOnDispose();
                 }
                 finally
                 {

@@ -21,12 +21,12 @@ namespace Autodesk.Revit
             m_weakPtr = null;
         }
 
-        private void Finalize()
+        private void ReleaseOnDispose()
         {
             deleteWeakPointer();
         }
 
-        private void Destruct()
+        private void ReleaseOnFinalize()
         {
             deleteWeakPointer();
         }

@@ -26,13 +26,13 @@ namespace Autodesk.Revit.Proxy.DB
             }
         }
 
-        private void Finalize()
+        private void ReleaseOnDispose()
         {
             ReleaseUnmanagedResources(true);
             GC.SuppressFinalize(this);
         }
 
-        private void Destruct()
+        private void ReleaseOnFinalize()
         {
             ReleaseUnmanagedResources(false);
         }

@@ -12,13 +12,13 @@ namespace Autodesk.Revit.Proxy.DB
     /// </summary>
     internal class NumberingSchemaProxy : ElementProxy
     {
-        private void Finalize()
+        private void ReleaseOnDispose()
         {
             ReleaseUnmanagedResources(true);
             GC.SuppressFinalize(this);
         }
 
-        private void Destruct()
+        private void ReleaseOnFinalize()
         {
             ReleaseUnmanagedResources(false);
         }
@@ -34,7 +34,7 @@ namespace Autodesk.Revit.Proxy.DB
             {
                 try
                 {
-                    Finalize();
+                    ReleaseOnDispose();
                 }
                 finally
                 {
@@ -45,7 +45,7 @@ namespace Autodesk.Revit.Proxy.DB
             {
                 try
                 {
-                    Destruct();
+                    ReleaseOnFinalize();
                 }
                 finally
                 {
